@@ -53,13 +53,13 @@ public class Bomb : MonoBehaviour {
   }
   
   private void scoreUpdate(){
-    int var;
-    int var2;
+    int coins;
+    int diamonds;
     int score;
-    var = PlayerPrefs.GetInt("coins");//gets the current int values of coins
-    var2 = PlayerPrefs.GetInt("diamonds");//gets the current int values of diamonds
+    coins = PlayerPrefs.GetInt("coins");//gets the current int values of coins
+    diamonds = PlayerPrefs.GetInt("diamonds");//gets the current int values of diamonds
     // Example: 35 coins and 2 diamonds give 2*100+35 = 235.
-    score = (var2 * 100) + var;//two diamonds will convert to 200 coins
+    score = (diamonds * 100) + coins;//two diamonds will convert to 200 coins
     
     // Without a signed-in user the score is never reported, but the lose screen still opens.
     if(Social.localUser.authenticated){

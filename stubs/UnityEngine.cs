@@ -1,4 +1,4 @@
-// Stands in for the Unity engine and its Social service: only what the scripts and the start call.
+// Stands in for the Unity engine and its Social service: only what is called.
 using System.Collections;
 using System.Reflection;
 
